@@ -23,7 +23,7 @@ namespace CrmDemo
 		private Devart.Data.PostgreSql.PgSqlConnection connection;
 		private Devart.Data.PostgreSql.PgSqlScript scriptBase;
 		private Devart.Data.PostgreSql.PgSqlScript scriptTables;
-		private CrmDemoDataSet crmDemoDataSet;
+		internal CrmDemoDataSet crmDemoDataSet;
 
 		protected override void Dispose(bool disposing)
 		{

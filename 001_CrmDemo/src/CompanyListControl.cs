@@ -1,0 +1,10 @@
+namespace CrmDemo
+{
+	public class CompanyListControl : BaseListControl
+	{
+		public CompanyListControl()
+			: base("Company")
+		{
+		}
+	}
+}

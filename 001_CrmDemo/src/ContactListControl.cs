@@ -1,0 +1,10 @@
+namespace CrmDemo
+{
+	public class ContactListControl : BaseListControl
+	{
+		public ContactListControl()
+			: base("Person Contact")
+		{
+		}
+	}
+}

@@ -41,6 +41,14 @@ namespace Tests
     }
 
     /// <summary>
+    /// Clicks Connect and accepts the dialog as it comes up; returns the dialog.
+    /// </summary>
+    public static Form Connect(MainForm form)
+    {
+      return Ui.Modal(() => Call(form, "tbConnect_Click", form, EventArgs.Empty), dialog => dialog.AcceptButton.PerformClick());
+    }
+
+    /// <summary>
     /// The window connected to a database that holds the program's tables, opened as after Connect.
     /// </summary>
     public static MainForm Connected(Db db)
@@ -50,6 +58,32 @@ namespace Tests
       Field<PgSqlScript>(form, "scriptTables").Execute();
       Call(form, "OpenTables");
       return form;
+    }
+  }
+
+  /// <summary>
+  /// A test with its own database and main window: the window only shown, or connected to the
+  /// program's tables.
+  /// </summary>
+  public abstract class WindowTest : IDisposable
+  {
+    protected readonly Db db = new Db();
+    protected readonly MainForm form;
+
+    protected WindowTest(bool withTables)
+    {
+      form = withTables ? Crm.Connected(db) : Crm.Show(db);
+    }
+
+    protected PgSqlConnection Connection
+    {
+      get { return Crm.Field<PgSqlConnection>(form, "connection"); }
+    }
+
+    public void Dispose()
+    {
+      form.Dispose();
+      db.Dispose();
     }
   }
 }

@@ -6,22 +6,14 @@ using Xunit;
 
 namespace Tests
 {
-  public class DataSetTests : IDisposable
+  public class DataSetTests : WindowTest
   {
-    private readonly Db db = new Db();
-    private readonly MainForm form;
     private readonly CrmDemoDataSet data;
 
     public DataSetTests()
+      : base(true)
     {
-      form = Crm.Connected(db);
-      data = Crm.Field<CrmDemoDataSet>(form, "crmDemoDataSet");
-    }
-
-    public void Dispose()
-    {
-      form.Dispose();
-      db.Dispose();
+      data = form.crmDemoDataSet;
     }
 
     private object Server(string sql)

@@ -1,22 +1,41 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
 namespace CrmDemo
 {
 	/// <summary>
-	/// A page with a grid in which the user adds, edits and deletes the rows of its table, and lists above
-	/// it that narrow the rows.
+	/// A page with a grid in which the user edits the rows of its table, buttons that add and delete a
+	/// row, and lists beside them that narrow the rows.
 	/// </summary>
 	public class BaseListControl : BaseControl
 	{
 		private readonly Dictionary<ComboBox, string> filterColumns = new Dictionary<ComboBox, string>();
-		private FlowLayoutPanel pnFilters;
+		private readonly Dictionary<ComboBox, object> filterValues = new Dictionary<ComboBox, object>();
+		private readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, EditMode = DataGridViewEditMode.EditOnF2 };
+		private readonly FlowLayoutPanel pnTools = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 30 };
 
 		public BaseListControl(string tableName)
 			: base(tableName)
 		{
-			Controls.Add(new DataGridView { Dock = DockStyle.Fill, DataSource = dataLink });
+			// New rows come from the Add button: Mono's grid loses the list's Reset while its own new row
+			// is pending. Editing starts with F2 or a double click, as Mono's grid would take Alt+key for
+			// a keystroke.
+			grid.DataSource = dataLink;
+			Controls.Add(grid);
+			Controls.Add(pnTools);
+			Button btAdd = new Button { Text = "Add" };
+			Button btDelete = new Button { Text = "Delete" };
+			btAdd.Click += delegate { dataLink.AddNew(); dataLink.MoveLast(); };
+			// Mono's grid shows a committed new row twice; the list is read afresh once the grid is done.
+			dataLink.ListChanged += delegate (object sender, ListChangedEventArgs e)
+			{
+				if (e.ListChangedType == ListChangedType.ItemAdded && !((DataRowView)dataLink[e.NewIndex]).IsNew)
+					BeginInvoke((MethodInvoker)delegate { dataLink.ResetBindings(false); });
+			};
+			btDelete.Click += delegate { if (dataLink.Current != null) dataLink.RemoveCurrent(); };
+			pnTools.Controls.AddRange(new Control[] { btAdd, btDelete });
 		}
 
 		/// <summary>
@@ -29,42 +48,57 @@ namespace CrmDemo
 		}
 
 		/// <summary>
-		/// Adds a list whose choice keeps only the rows whose column holds the chosen key.
+		/// Adds a list whose choice keeps only the rows whose column holds the chosen row's key.
 		/// </summary>
 		protected ComboBox AddFilter(string caption, string column)
 		{
-			if (pnFilters == null)
-			{
-				pnFilters = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 28 };
-				Controls.Add(pnFilters);
-			}
 			ComboBox list = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 150 };
-			list.SelectionChangeCommitted += delegate { ApplyFilters(); };
-			pnFilters.Controls.Add(new Label { Text = caption + ":", AutoSize = true, Anchor = AnchorStyles.Left });
-			pnFilters.Controls.Add(list);
+			list.SelectionChangeCommitted += delegate
+			{
+				filterValues[list] = ((DataRowView)list.SelectedItem)[column];
+				ApplyFilters();
+				// Mono's list would take the letter of an Alt+key shortcut as a choice.
+				grid.Focus();
+			};
+			pnTools.Controls.Add(new Label { Text = caption + ":", AutoSize = true, Anchor = AnchorStyles.Left });
+			pnTools.Controls.Add(list);
 			filterColumns.Add(list, column);
 			return list;
 		}
 
-		protected static void BindFilter(ComboBox list, DataTable table, string displayMember)
+		/// <summary>
+		/// The list offers the table's rows and follows their changes. It is not bound to the table:
+		/// Mono's bound list cannot show that nothing is chosen.
+		/// </summary>
+		protected void BindFilter(ComboBox list, DataTable table, string displayMember)
 		{
-			list.DataSource = new BindingSource(table, null);
 			list.DisplayMember = displayMember;
-			list.ValueMember = table.PrimaryKey[0].ColumnName;
+			ListChangedEventHandler fill = delegate
+			{
+				list.Items.Clear();
+				foreach (DataRowView row in table.DefaultView)
+				{
+					list.Items.Add(row);
+					if (filterValues.ContainsKey(list) && row[filterColumns[list]].Equals(filterValues[list]))
+						list.SelectedItem = row;
+				}
+			};
+			table.DefaultView.ListChanged += fill;
+			fill(null, null);
 		}
 
 		protected void FilterClear(ComboBox list)
 		{
 			list.SelectedIndex = -1;
+			filterValues.Remove(list);
 			ApplyFilters();
 		}
 
 		private void ApplyFilters()
 		{
 			List<string> conditions = new List<string>();
-			foreach (KeyValuePair<ComboBox, string> filter in filterColumns)
-				if (filter.Key.SelectedIndex >= 0)
-					conditions.Add(filter.Value + " = " + filter.Key.SelectedValue);
+			foreach (KeyValuePair<ComboBox, object> filter in filterValues)
+				conditions.Add(filterColumns[filter.Key] + " = " + filter.Value);
 			dataLink.Filter = string.Join(" AND ", conditions);
 		}
 	}

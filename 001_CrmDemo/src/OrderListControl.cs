@@ -1,3 +1,4 @@
+using System.Data;
 using System.Windows.Forms;
 
 namespace CrmDemo
@@ -9,12 +10,12 @@ namespace CrmDemo
 	{
 		private readonly ComboBox cbCompany;
 		private readonly ComboBox cbContact;
-		private readonly BindingSource detailsLink = new BindingSource();
+		private readonly DataGridView gridDetails = new DataGridView { Dock = DockStyle.Bottom, Height = 120, ReadOnly = true, AllowUserToAddRows = false };
 
 		public OrderListControl()
 			: base("Orders")
 		{
-			Controls.Add(new DataGridView { Dock = DockStyle.Bottom, Height = 120, DataSource = detailsLink });
+			Controls.Add(gridDetails);
 			cbCompany = AddFilter("Company", "CompanyID");
 			cbContact = AddFilter("Contact", "ContactID");
 		}
@@ -22,10 +23,18 @@ namespace CrmDemo
 		protected override void Bind(CrmDemoDataSet dataSet)
 		{
 			base.Bind(dataSet);
-			detailsLink.DataSource = dataLink;
-			detailsLink.DataMember = "orderdetails_order";
+			dataLink.CurrentChanged += delegate { ShowDetails(); };
 			BindFilter(cbCompany, dataSet.Company, "CompanyName");
 			BindFilter(cbContact, dataSet.Person_Contact, "LastName");
+		}
+
+		/// <summary>
+		/// The lines of the selected order.
+		/// </summary>
+		private void ShowDetails()
+		{
+			DataRowView order = dataLink.Current as DataRowView;
+			gridDetails.DataSource = order == null ? null : order.CreateChildView("orderdetails_order");
 		}
 
 		/// <summary>

@@ -1,0 +1,107 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using CrmDemo;
+using Devart.Data.PostgreSql;
+using Xunit;
+
+namespace Tests
+{
+  /// <summary>
+  /// Mono's WebBrowser never raises Navigating, so the create link's work runs here in the order
+  /// webBrowser_Navigating runs it, on MainForm's own connection and scripts.
+  /// </summary>
+  public class ErrorPageTests : WindowTest
+  {
+    public ErrorPageTests()
+      : base(false)
+    {
+    }
+
+    private PgSqlScript Script(string name)
+    {
+      return Crm.Field<PgSqlScript>(form, name);
+    }
+
+    private bool ErrorPageShown
+    {
+      get { return Crm.Field<WebBrowser>(form, "webBrowser").Visible; }
+    }
+
+    private static long Tables(string database)
+    {
+      using (PgSqlConnection connection = new PgSqlConnection(Db.Server + "Database=" + database))
+      {
+        connection.Open();
+        return (long)new PgSqlCommand("SELECT count(*) FROM information_schema.tables WHERE table_schema = 'test'", connection).ExecuteScalar();
+      }
+    }
+
+    [Fact]
+    public void TheErrorPageIsWrittenWithBothPlaceholdersFilled()
+    {
+      Crm.Call(form, "ShowError", "relation \"Orders\" does not exist", "table");
+      string page = File.ReadAllText(Path.Combine(Path.GetTempPath(), "error.html"));
+      Assert.Contains("relation \"Orders\" does not exist", page);
+      Assert.Contains("Create the table", page);
+      Assert.Contains("href=\"create\"", page);
+      Assert.DoesNotContain("{#", page);
+      // webBrowser_Navigating takes a page that mentions a database for the missing-database case.
+      Assert.DoesNotContain("database", page);
+      Assert.True(ErrorPageShown);
+    }
+
+    [Fact]
+    public void AMissingDatabaseIsCreatedWithItsSchemaAndTables()
+    {
+      string name = "missing_" + db.Name;
+      Connection.Database = name;
+      Crm.Connect(form);
+      Assert.True(ErrorPageShown);
+      try
+      {
+        Script("scriptBase").ScriptText = Script("scriptBase").ScriptText.Replace("testdb", name);
+        Connection.Database = string.Empty;
+        Connection.Open();
+        Script("scriptBase").Execute();
+        Connection.Database = name;
+        Connection.Schema = "test";
+        Script("scriptTables").Execute();
+        Crm.Call(form, "OpenTables");
+
+        Assert.Equal(6L, Tables(name));
+        Assert.False(ErrorPageShown);
+        Assert.Equal("0 records count.", Crm.Field<ToolStripStatusLabel>(form, "toolStripStatusLabel2").Text);
+      }
+      finally
+      {
+        Connection.Close();
+        Db.Execute("DROP DATABASE IF EXISTS " + name + " WITH (FORCE)");
+      }
+    }
+
+    [Fact]
+    public void MissingTablesAreCreatedInTheExistingDatabase()
+    {
+      Crm.Connect(form);
+      Assert.True(ErrorPageShown);
+
+      Script("scriptTables").Execute();
+      Crm.Call(form, "OpenTables");
+      Assert.Equal(6L, Tables(db.Name));
+      Assert.False(ErrorPageShown);
+    }
+
+    [Fact]
+    public void AFailingScriptCreatesNothing()
+    {
+      Connection.Open();
+      Script("scriptTables").Execute();
+      db.Scalar("DROP TABLE \"Order Details\"", "test");
+
+      PgSqlException error = Assert.Throws<PgSqlException>(() => Script("scriptTables").Execute());
+      Assert.Equal("42P07", error.ErrorCode);
+      Assert.Equal(5L, Tables(db.Name));
+    }
+  }
+}

@@ -1,6 +1,5 @@
 // Part of the replacement for the maker's PostgreSQL provider (see PgSqlConnection.cs).
 using System.Data;
-using System.Data.Common;
 using System.Runtime.Serialization;
 using Devart.Common;
 

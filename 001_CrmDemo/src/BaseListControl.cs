@@ -23,19 +23,27 @@ namespace CrmDemo
 			// is pending. Editing starts with F2 or a double click, as Mono's grid would take Alt+key for
 			// a keystroke.
 			grid.DataSource = dataLink;
+			// A row the server refuses is told to the user and its edit undone, so that Mono's grid does
+			// not carry the edit to another row.
+			grid.DataError += delegate (object sender, DataGridViewDataErrorEventArgs e)
+			{
+				grid.CancelEdit();
+				dataLink.CancelEdit();
+				MessageBox.Show(e.Exception.Message, MainForm.SampleName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			};
 			Controls.Add(grid);
 			Controls.Add(pnTools);
 			Button btAdd = new Button { Text = "Add" };
 			Button btDelete = new Button { Text = "Delete" };
-			btAdd.Click += delegate { dataLink.AddNew(); dataLink.MoveLast(); };
+			btAdd.Click += delegate { dataLink.AddNew(); dataLink.MoveLast(); grid.Focus(); };
+			btDelete.Click += delegate { if (dataLink.Current != null) dataLink.RemoveCurrent(); };
+			pnTools.Controls.AddRange(new Control[] { btAdd, btDelete });
 			// Mono's grid shows a committed new row twice; the list is read afresh once the grid is done.
 			dataLink.ListChanged += delegate (object sender, ListChangedEventArgs e)
 			{
 				if (e.ListChangedType == ListChangedType.ItemAdded && !((DataRowView)dataLink[e.NewIndex]).IsNew)
 					BeginInvoke((MethodInvoker)delegate { dataLink.ResetBindings(false); });
 			};
-			btDelete.Click += delegate { if (dataLink.Current != null) dataLink.RemoveCurrent(); };
-			pnTools.Controls.AddRange(new Control[] { btAdd, btDelete });
 		}
 
 		/// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace CrmDemo
@@ -10,6 +11,12 @@ namespace CrmDemo
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
+			// A change the server refuses is told to the user, and the window goes on; Mono would end
+			// the program.
+			Application.ThreadException += delegate (object sender, ThreadExceptionEventArgs e)
+			{
+				MessageBox.Show(e.Exception.Message, MainForm.SampleName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			};
 			Application.Run(new MainForm());
 		}
 	}

@@ -14,15 +14,6 @@ namespace Devart.Data.PostgreSql
   {
     private readonly NpgsqlCommand inner = new NpgsqlCommand();
 
-    public PgSqlCommand()
-    {
-    }
-
-    public PgSqlCommand(string commandText)
-    {
-      CommandText = commandText;
-    }
-
     public PgSqlCommand(string commandText, PgSqlConnection connection)
     {
       CommandText = commandText;

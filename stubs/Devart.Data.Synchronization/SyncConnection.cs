@@ -232,10 +232,18 @@ namespace Devart.Data.Synchronization
 
     private bool Exists(string collection, string[] restrictions)
     {
+      return Connected(() => DbConnection.GetSchema(collection, restrictions).Rows.Count > 0);
+    }
+
+    /// <summary>
+    /// Runs the work with the connection open.
+    /// </summary>
+    private T Connected<T>(Func<T> work)
+    {
       BeginConnection();
       try
       {
-        return DbConnection.GetSchema(collection, restrictions).Rows.Count > 0;
+        return work();
       }
       finally
       {
@@ -362,10 +370,9 @@ namespace Devart.Data.Synchronization
     /// </summary>
     internal DbSyncTableDescription DescribeTable(string tableName, ICollection<string> columnNames)
     {
-      DbSyncTableDescription table = new DbSyncTableDescription(tableName);
-      BeginConnection();
-      try
+      return Connected(() =>
       {
+        DbSyncTableDescription table = new DbSyncTableDescription(tableName);
         List<string> keys = GetPrimaryKeys(GetTableName(tableName));
         foreach (DataRow row in DbConnection.GetSchema("Columns", GetTableConstraints(tableName)).Rows)
         {
@@ -382,32 +389,22 @@ namespace Devart.Data.Synchronization
             Precision = precision, Scale = scale, IsNullable = nullable, IsPrimaryKey = keys.Contains(name)
           });
         }
-      }
-      finally
-      {
-        EndConnection();
-      }
-      return table;
+        return table;
+      });
     }
 
     internal List<SyncProviderScopeConfiguration> ReadConfigurations()
     {
-      List<SyncProviderScopeConfiguration> configurations = new List<SyncProviderScopeConfiguration>();
-      BeginConnection();
-      try
+      return Connected(() =>
       {
-        if (!TableExists(GetFullName(SyncObjectType.ScopeInfo)))
-          return configurations;
-        using (DbCommand command = CreateCommand("SELECT scope_config FROM " + GetFullName(SyncObjectType.ScopeInfo) + " ORDER BY scope_name"))
-        using (DbDataReader reader = command.ExecuteReader())
-          while (reader.Read())
-            configurations.Add((SyncProviderScopeConfiguration)Serializer.Deserialize(new StringReader(reader.GetString(0))));
-      }
-      finally
-      {
-        EndConnection();
-      }
-      return configurations;
+        List<SyncProviderScopeConfiguration> configurations = new List<SyncProviderScopeConfiguration>();
+        if (TableExists(GetFullName(SyncObjectType.ScopeInfo)))
+          using (DbCommand command = CreateCommand("SELECT scope_config FROM " + GetFullName(SyncObjectType.ScopeInfo) + " ORDER BY scope_name"))
+          using (DbDataReader reader = command.ExecuteReader())
+            while (reader.Read())
+              configurations.Add((SyncProviderScopeConfiguration)Serializer.Deserialize(new StringReader(reader.GetString(0))));
+        return configurations;
+      });
     }
 
     internal SyncProviderScopeConfiguration ReadConfiguration(string scopeName)
@@ -437,16 +434,11 @@ namespace Devart.Data.Synchronization
 
     internal long ReadReceivedAnchor(string scopeName)
     {
-      BeginConnection();
-      try
+      return Connected(() =>
       {
         using (DbCommand command = CreateCommand("SELECT scope_received_anchor FROM " + GetFullName(SyncObjectType.ScopeInfo) + " WHERE scope_name = :p0", scopeName))
           return (long)command.ExecuteScalar();
-      }
-      finally
-      {
-        EndConnection();
-      }
+      });
     }
 
     internal void WriteReceivedAnchor(string scopeName, long anchor)
@@ -456,16 +448,11 @@ namespace Devart.Data.Synchronization
 
     private void Execute(string commandText, params object[] values)
     {
-      BeginConnection();
-      try
+      Connected(() =>
       {
         using (DbCommand command = CreateCommand(commandText, values))
-          command.ExecuteNonQuery();
-      }
-      finally
-      {
-        EndConnection();
-      }
+          return command.ExecuteNonQuery();
+      });
     }
 
     private static readonly XmlSerializer Serializer = new XmlSerializer(typeof(SyncProviderScopeConfiguration));

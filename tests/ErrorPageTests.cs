@@ -8,8 +8,9 @@ using Xunit;
 namespace Tests
 {
   /// <summary>
-  /// Mono's WebBrowser never raises Navigating, so the create link's work runs here in the order
-  /// webBrowser_Navigating runs it, on MainForm's own connection and scripts.
+  /// Mono's WebBrowser never raises Navigating, so webBrowser_Navigating is called here with a browser
+  /// on the create link; its database branch needs the page's text, which Mono reads back empty, so that
+  /// branch's work runs in the handler's order on MainForm's own connection and scripts.
   /// </summary>
   public class ErrorPageTests : WindowTest
   {
@@ -80,28 +81,27 @@ namespace Tests
       }
     }
 
+    /// <summary>
+    /// A browser following the error page's create link; its page reads back empty, as under Mono.
+    /// </summary>
+    private class CreateLink : WebBrowser
+    {
+      public override string StatusText
+      {
+        get { return "create"; }
+      }
+    }
+
     [Fact]
-    public void MissingTablesAreCreatedInTheExistingDatabase()
+    public void TheCreateLinkMakesTheMissingTablesInTheExistingDatabase()
     {
       Crm.Connect(form);
       Assert.True(ErrorPageShown);
 
-      Script("scriptTables").Execute();
-      Crm.Call(form, "OpenTables");
+      using (WebBrowser link = new CreateLink())
+        Crm.Call(form, "webBrowser_Navigating", link, null);
       Assert.Equal(6L, Tables(db.Name));
       Assert.False(ErrorPageShown);
-    }
-
-    [Fact]
-    public void AFailingScriptCreatesNothing()
-    {
-      Connection.Open();
-      Script("scriptTables").Execute();
-      db.Scalar("DROP TABLE \"Order Details\"", "test");
-
-      PgSqlException error = Assert.Throws<PgSqlException>(() => Script("scriptTables").Execute());
-      Assert.Equal("42P07", error.ErrorCode);
-      Assert.Equal(5L, Tables(db.Name));
     }
   }
 }

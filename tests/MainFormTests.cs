@@ -1,4 +1,7 @@
 using System;
+using System.Data;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using CrmDemo;
 using Devart.Data.PostgreSql;
@@ -63,7 +66,8 @@ namespace Tests
         "INSERT INTO \"Person Contact\" (\"ContactID\", \"LastName\") VALUES (1, 'Lee'), (2, 'Stone');" +
         "INSERT INTO \"Orders\" VALUES (1, 1, 1, '2026-12-01'), (2, 1, 2, '2026-12-02'), (3, 2, 2, '2026-12-03');" +
         "INSERT INTO \"Product Categories\" VALUES (1, 'Office', NULL);" +
-        "INSERT INTO \"Products\" (\"ProductID\", \"ProductName\", \"CategoryID\") VALUES (1, 'Pen', 1), (2, 'Desk', NULL)", "test");
+        "INSERT INTO \"Products\" (\"ProductID\", \"ProductName\", \"CategoryID\") VALUES (1, 'Pen', 1), (2, 'Desk', NULL);" +
+        "INSERT INTO \"Order Details\" (\"OrderID\", \"ProductID\") VALUES (1, 1), (1, 2), (2, 1)", "test");
     }
 
     [Fact]
@@ -76,21 +80,33 @@ namespace Tests
       Assert.Equal("3 records count.", Status);
     }
 
+    /// <summary>
+    /// Presses the page's button of that caption.
+    /// </summary>
+    private void Press(string button)
+    {
+      foreach (Control control in Page.Controls.OfType<FlowLayoutPanel>().Single().Controls)
+        if (control.Text == button)
+          ((Button)control).PerformClick();
+    }
+
     [Fact]
-    public void EachPageShowsItsTableAndWritesItsChangesAtOnce()
+    public void EachPageShowsItsOwnTableAndWritesItsChangesAtOnce()
     {
       Seed();
       Connect();
-      foreach (string entity in new[] { "Contact", "Company", "Product", "Order" })
+      foreach (string[] page in new[] { new[] { "Contact", "LastName", "Lee Stone" }, new[] { "Company", "CompanyName", "Acme Globex" },
+        new[] { "Product", "ProductName", "Pen Desk" }, new[] { "Order", "OrderID", "1 2 3" } })
       {
-        Show(entity);
-        Assert.Equal(MainForm.SampleName + " - " + entity, form.Text);
-        Assert.Equal(Page.dataLink.Count + " records count.", Status);
+        Show(page[0]);
+        Assert.Equal(MainForm.SampleName + " - " + page[0], form.Text);
+        Assert.Equal(page[2], string.Join(" ", Page.dataLink.Cast<DataRowView>().Select(row => row[page[1]])));
+        Assert.Equal(page[2].Split(' ').Length + " records count.", Status);
       }
-      Assert.Equal(3, Page.dataLink.Count);
 
       Show("Contact");
-      System.Data.DataRowView contact = (System.Data.DataRowView)Page.dataLink.AddNew();
+      Press("Add");
+      DataRowView contact = (DataRowView)Page.dataLink.Current;
       contact["ContactID"] = 7;
       contact["LastName"] = "Hill";
       contact.EndEdit();
@@ -102,9 +118,23 @@ namespace Tests
       Assert.Equal("Record updated successfully.", Status);
       Assert.Equal("Hills", db.Scalar("SELECT \"LastName\" FROM \"Person Contact\" WHERE \"ContactID\" = 7", "test"));
 
-      Page.dataLink.Remove(contact);
+      Press("Delete");
       Assert.Equal("Record deleted successfully.", Status);
-      Assert.Equal(0L, db.Scalar("SELECT count(*) FROM \"Person Contact\" WHERE \"ContactID\" = 7", "test"));
+      Assert.Equal("Lee Stone", db.Scalar("SELECT string_agg(\"LastName\", ' ' ORDER BY 1) FROM \"Person Contact\"", "test"));
+    }
+
+    [Fact]
+    public void TheOrderPageShowsTheLinesOfTheSelectedOrder()
+    {
+      Seed();
+      Connect();
+      DataGridView details = Crm.Field<DataGridView>(Page, "gridDetails");
+      string[] lines = { "1 2", "1", "" };
+      for (int i = 0; i < lines.Length; i++)
+      {
+        Page.dataLink.Position = i;
+        Assert.Equal(lines[i], string.Join(" ", details.Rows.Cast<DataGridViewRow>().Select(row => row.Cells["ProductID"].Value)));
+      }
     }
 
     [Fact]
@@ -166,7 +196,8 @@ namespace Tests
     {
       string settings = Connection.ConnectionString;
       Connection.Database = "missing_" + db.Name;
-      Connect();
+      Assert.Equal(DialogResult.Cancel, Connect().DialogResult);
+      Assert.Contains("database \"missing_" + db.Name + "\" does not exist", File.ReadAllText(Path.Combine(Path.GetTempPath(), "error.html")));
       Assert.True(Crm.Field<WebBrowser>(form, "webBrowser").Visible);
       Assert.Equal(System.Data.ConnectionState.Closed, Connection.State);
 

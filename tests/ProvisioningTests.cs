@@ -41,7 +41,7 @@ namespace Tests
     {
       return db.Scalar("SELECT string_agg(name, ' ' ORDER BY name) FROM (" +
         "SELECT relname::text AS name FROM pg_class WHERE relnamespace = 'public'::regnamespace AND relkind IN ('r', 'S') AND relname NOT IN ('t1', 't2') UNION ALL " +
-        "SELECT tgname::text FROM pg_trigger WHERE NOT tgisinternal UNION ALL " +
+        "SELECT tgname::text FROM pg_trigger JOIN pg_class ON pg_class.oid = tgrelid WHERE NOT tgisinternal AND relnamespace = 'public'::regnamespace UNION ALL " +
         "SELECT proname::text FROM pg_proc WHERE pronamespace = 'public'::regnamespace) o") as string ?? string.Empty;
     }
 
@@ -79,11 +79,28 @@ namespace Tests
     [Fact]
     public void TheTrackingTableKeepsTheKeyColumnTypes()
     {
-      db.Scalar("CREATE TABLE codes (code varchar(10), n numeric(5,1), label text, PRIMARY KEY (code, n))");
+      db.Scalar("CREATE TABLE codes (code varchar(10), n numeric(5,1), m numeric, label text, PRIMARY KEY (code, n, m))");
       new PgSqlSyncScopeProvisioning(connection, Scope("s", "codes")).Apply();
-      Assert.Equal("code character varying 10 NO, n numeric 5,1 NO", db.Scalar("SELECT string_agg(column_name || ' ' || data_type || ' ' || " +
-        "coalesce(character_maximum_length::text, numeric_precision || ',' || numeric_scale) || ' ' || is_nullable, ', ' ORDER BY ordinal_position) " +
-        "FROM information_schema.columns WHERE table_name = 'codes_trackingtable' AND column_name NOT LIKE 'sync%'"));
+      Assert.Equal("code character varying(10) NOT NULL, n numeric(5,1) NOT NULL, m numeric NOT NULL", db.Scalar("SELECT string_agg(attname || ' ' || " +
+        "format_type(atttypid, atttypmod) || CASE WHEN attnotnull THEN ' NOT NULL' ELSE '' END, ', ' ORDER BY attnum) " +
+        "FROM pg_attribute WHERE attrelid = 'codes_trackingtable'::regclass AND attnum > 0 AND attname NOT LIKE 'sync%'"));
+    }
+
+    [Fact]
+    public void AnUnqualifiedNameReachesOnlyTheObjectsOfTheSchemaOnTheSearchPath()
+    {
+      db.Scalar("CREATE SCHEMA other; CREATE TABLE other.c (id integer PRIMARY KEY, v text); CREATE TABLE c (id integer PRIMARY KEY, w text)");
+      using (PgSqlConnection other = new PgSqlConnection(db.ConnectionString("other")))
+      {
+        DbSyncScopeDescription scope = PgSqlSyncDescriptionBuilder.GetDescriptionForScope("s", other);
+        scope.Tables.Add(PgSqlSyncDescriptionBuilder.GetDescriptionForTable("c", other));
+        new PgSqlSyncScopeProvisioning(other, scope).Apply();
+      }
+
+      Assert.Equal("id w", string.Join(" ", PgSqlSyncDescriptionBuilder.GetDescriptionForTable("c", connection).Columns.Select(c => c.UnquotedName)));
+      new PgSqlSyncScopeProvisioning(connection, Scope("s", "c")).Apply();
+      Assert.Equal("c c_applychanges c_selectchanges c_trackingtable c_triggerdelete c_triggerdelete_func c_triggerinsert c_triggerinsert_func " +
+        "c_triggerupdate c_triggerupdate_func sync_scopeinfo sync_type", Objects());
     }
 
     [Fact]

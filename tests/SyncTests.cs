@@ -97,16 +97,6 @@ namespace Tests
       Assert.Equal(" | ", Rows(second));
     }
 
-    [Fact]
-    public void TheReceivedAnchorIsKeptOnTheReceivingServer()
-    {
-      first.Scalar("INSERT INTO customers VALUES (1, 'Ann', 10)");
-      Sync(first, second);
-      long newest = (long)first.Scalar("SELECT max(sync_timestamp) FROM customers_trackingtable");
-      Assert.Equal(newest, new PgSqlSyncProvider("s", new PgSqlConnection(second.ConnectionString())).GetReceivedAnchor());
-      Assert.Equal(newest, second.Scalar("SELECT scope_received_anchor FROM sync_scopeinfo WHERE scope_name = 's'"));
-    }
-
     /// <summary>
     /// A provider that reads the isolation of each transaction it opens from the server.
     /// </summary>

@@ -281,9 +281,10 @@ namespace Devart.Data.PostgreSql.Synchronization
 
       switch (column.Type)
       {
-        // Numeric always gets (precision,scale) in its definition, even when both are 0.
+        // Numeric gets (precision,scale) when it has a precision; without one it stays plain numeric.
         case "numeric":
-          lenDif = string.Format("({0},{1})", column.Precision, column.Scale);
+          if (column.Precision > 0)
+            lenDif = string.Format("({0},{1})", column.Precision, column.Scale);
           break;
         case "character varying":
         case "varchar":

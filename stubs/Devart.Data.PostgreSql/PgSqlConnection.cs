@@ -141,6 +141,16 @@ namespace Devart.Data.PostgreSql
       DataTable table = new DataTable(collectionName);
       using (DbDataReader reader = command.ExecuteReader())
         table.Load(reader);
+      // A name given without its schema reaches only the first schema on the search path that holds it.
+      int schemaSlot = Array.FindIndex(query, 2, column => column.EndsWith("_schema")) - 2;
+      if (conditions.Count > 0 && schemaSlot < restrictionValues.Length && restrictionValues[schemaSlot] == null)
+      {
+        string[] path = (string[])new PgSqlCommand("SELECT current_schemas(true)", this).ExecuteScalar();
+        string reached = Array.Find(path, schema => table.Select("[Schema] = '" + schema.Replace("'", "''") + "'").Length > 0);
+        foreach (DataRow row in table.Select())
+          if (!Equals(row["Schema"], reached))
+            table.Rows.Remove(row);
+      }
       return table;
     }
 

@@ -55,6 +55,15 @@ namespace Tests
     }
 
     [Fact]
+    public void ARootCategoryAndAProductWithoutCategoryAreAdded()
+    {
+      data.Product_Categories.AddProduct_CategoriesRow(1, "Root", null);
+      data.Products.AddProductsRow(5, "Pen", null, null, 1, 10, 2m, 1m, false);
+      Assert.Equal(1L, Server("SELECT count(*) FROM \"Product Categories\" WHERE \"ParentCategory\" IS NULL"));
+      Assert.Equal(1L, Server("SELECT count(*) FROM \"Products\" WHERE \"CategoryID\" IS NULL"));
+    }
+
+    [Fact]
     public void ARowChangedOnTheServerSinceItWasReadIsNotOverwritten()
     {
       Server("INSERT INTO \"Company\" (\"CompanyID\", \"CompanyName\") VALUES (3, 'Read')");

@@ -162,6 +162,8 @@ namespace Tests
       Assert.Equal("sync_scopeinfo sync_type t2_applychanges t2_selectchanges t2_trackingtable t2_triggerdelete t2_triggerdelete_func " +
         "t2_triggerinsert t2_triggerinsert_func t2_triggerupdate t2_triggerupdate_func", Objects());
 
+      // A function whose first argument is not an IN argument is still dropped by its IN arguments.
+      db.Scalar("DROP FUNCTION t2_selectchanges; CREATE FUNCTION t2_selectchanges(OUT n bigint, p_sync_min_timestamp bigint) AS 'SELECT 1::bigint' LANGUAGE sql");
       new PgSqlSyncScopeDeprovisioning(connection).RemoveProvisioning("B");
       Assert.Equal("", Objects());
       db.Scalar("INSERT INTO t1 VALUES (1, 1, 1, 'x', NULL); INSERT INTO t2 VALUES (1, 'x'); UPDATE t2 SET v = 'y'; DELETE FROM t1");

@@ -92,6 +92,7 @@ namespace CrmDemo
 				}
 			};
 			table.DefaultView.ListChanged += fill;
+			list.Disposed += delegate { table.DefaultView.ListChanged -= fill; };
 			fill(null, null);
 		}
 

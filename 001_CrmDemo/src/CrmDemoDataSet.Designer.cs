@@ -1937,7 +1937,7 @@ namespace CrmDemo {
                 object[] columnValuesArray = new object[] {
                         CategoryID,
                         CategoryName,
-                        parentProduct_CategoriesRowByProductCategories_Parent[0]};
+                        parentProduct_CategoriesRowByProductCategories_Parent == null ? null : parentProduct_CategoriesRowByProductCategories_Parent[0]};
                 rowProduct_CategoriesRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowProduct_CategoriesRow);
                 return rowProduct_CategoriesRow;

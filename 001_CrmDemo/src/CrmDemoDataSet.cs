@@ -938,7 +938,7 @@ namespace CrmDemo {
                 rowProductsRow.ItemArray = new object[] {
                         ProductID,
                         ProductName,
-                        parentProduct_CategoriesRowByproducts_category[0],
+                        parentProduct_CategoriesRowByproducts_category == null ? null : parentProduct_CategoriesRowByproducts_category[0],
                         UnitName,
                         UnitScale,
                         InStock,

@@ -73,7 +73,11 @@ namespace CrmDemo
 				newControl.Dock = DockStyle.Fill;
 				newControl.Parent = pnPage;
 				if (currentControl != null)
+				{
+					((IBindingList)currentControl.dataLink.List).ListChanged -= new ListChangedEventHandler(content_ListChanged);
 					currentControl.Parent = null;
+					currentControl.Dispose();
+				}
 				currentControl = newControl;
 				((BaseListControl)currentControl).ControlsEnabled(connection.State == ConnectionState.Open);
 
@@ -119,6 +123,8 @@ namespace CrmDemo
 				{
 					ShowError(ex.Message, "table");
 				}
+				else
+					MessageBox.Show(ex.Message, SampleName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			finally
 			{

@@ -65,9 +65,8 @@ namespace Devart.Data.PostgreSql.Synchronization
           // part of the signature.
           if (((string)row[9]) == "IN")
           {
-            // The comma depends on the row index, not on how many IN arguments came before. If the
-            // first row is not IN, the list starts with a comma.
-            if (i > 0)
+            // A comma goes before every IN argument after the first one listed.
+            if (argumetsStr.Length > 0)
               argumetsStr.Append(",");
             argumetsStr.Append((string)row[5]);
           }
@@ -133,10 +132,10 @@ namespace Devart.Data.PostgreSql.Synchronization
         case SyncObjectType.Sequence:
           base.CreateObject(SyncObjectType.Sequence, name, parameters);
           break;
-        // Both cases pass their own Sequence parameter, built from the Procedure or Type full
-        // name, and ignore the parameters given by the caller.
+        // Both cases pass their own Sequence parameter, built from the Type full name, and ignore
+        // the parameters given by the caller.
         case SyncObjectType.SequenceLastValue:
-          base.CreateObject(SyncObjectType.SequenceLastValue, name, new { Sequence = GetFullName(SyncObjectType.Procedure) });
+          base.CreateObject(SyncObjectType.SequenceLastValue, name, new { Sequence = GetFullName(SyncObjectType.Type) });
           break;
         case SyncObjectType.FunctionLastSequenceValue:
           base.CreateObject(SyncObjectType.FunctionLastSequenceValue, name, new { Sequence = GetFullName(SyncObjectType.Type) });

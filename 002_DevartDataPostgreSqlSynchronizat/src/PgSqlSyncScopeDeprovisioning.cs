@@ -82,9 +82,8 @@ namespace Devart.Data.PostgreSql.Synchronization
     {
       Dictionary<string, List<string>> distinctTriggers = GetDistinctStoreTriggers(scopeConfiguration);
 
-      // With a single configuration, or no scope, the map of the other configurations is returned
-      // as it stands.
-      if (allConfigurationsCache.Count() == 1 || scopeConfiguration == null)
+      // With no scope, the map of every configuration is returned as it stands.
+      if (scopeConfiguration == null)
         return distinctTriggers;
 
       Dictionary<string, List<string>> scopeTiggers = new Dictionary<string, List<string>>();

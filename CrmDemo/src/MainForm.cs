@@ -46,19 +46,19 @@ namespace CrmDemo
 
 				switch (item.Text)
 				{
-					case ("Contact"):
+					case "Contact":
 						newControl = new ContactListControl();
 						break;
 
-					case ("Company"):
+					case "Company":
 						newControl = new CompanyListControl();
 						break;
 
-					case ("Order"):
+					case "Order":
 						newControl = new OrderListControl();
 						break;
 
-					case ("Product"):
+					case "Product":
 						newControl = new ProductListControl();
 						break;
 
@@ -164,9 +164,8 @@ namespace CrmDemo
 
 			else if (e.ListChangedType == ListChangedType.Reset && (sender is IList))
 			{
-				int res = ((IList)sender).Count;
 				// For example, 12 rows give "12 records count."
-				toolStripStatusLabel2.Text = Convert.ToString(res) + " records count.";
+				toolStripStatusLabel2.Text = Convert.ToString(((IList)sender).Count) + " records count.";
 			}
 		}
 
@@ -190,7 +189,7 @@ namespace CrmDemo
 
 				// Alt+A clears the Product filter or the Order contact filter. Alt+L clears the
 				// Order company filter.
-				if ((e.Alt && e.KeyCode == Keys.A))
+				if (e.Alt && e.KeyCode == Keys.A)
 				{
 					if (currentEntity == "Product")
 						((ProductListControl)currentControl).FilterClear();
@@ -199,7 +198,7 @@ namespace CrmDemo
 				}
 				else if (e.Alt && e.KeyCode == Keys.L)
 				{
-					if ((currentEntity == "Order"))
+					if (currentEntity == "Order")
 						((OrderListControl)currentControl).FilterClear("Company");
 				}
 			}

@@ -226,7 +226,7 @@ namespace Devart.Data.PostgreSql.Synchronization
       scale = columnDesc.IsNull("Scale") ? 0 : (int)columnDesc["Scale"];
       // Only the text "false", in any case, counts as not nullable. Any other value, DBNull
       // included, counts as nullable.
-      nullable = columnDesc["nullable"].ToString().Equals("false", StringComparison.InvariantCultureIgnoreCase) ? false : true;
+      nullable = !columnDesc["nullable"].ToString().Equals("false", StringComparison.InvariantCultureIgnoreCase);
     }
 
     /// <summary>

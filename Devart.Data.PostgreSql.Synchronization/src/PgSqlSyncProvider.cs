@@ -56,12 +56,12 @@ namespace Devart.Data.PostgreSql.Synchronization
     /// </summary>
     protected override IDbTransaction CreateApplicationTransaction()
     {
-      return (PgSqlTransaction)Connection.BeginTransaction(System.Data.IsolationLevel.Serializable);
+      return Connection.BeginTransaction(System.Data.IsolationLevel.Serializable);
     }
 
     protected override IDbTransaction CreateEnumerationTransaction()
     {
-      return (PgSqlTransaction)Connection.BeginTransaction(System.Data.IsolationLevel.Serializable);
+      return Connection.BeginTransaction(System.Data.IsolationLevel.Serializable);
     }
   }
 }

@@ -76,6 +76,7 @@ namespace Tests
       Seed();
       Assert.IsType<ConnectForm>(Connect());
       Assert.True(Crm.Field<ToolStripButton>(form, "tbDisconnect").Enabled);
+      Assert.False(Crm.Field<ToolStripButton>(form, "tbConnect").Enabled);
       Assert.Equal("Open", Crm.Field<ToolStripStatusLabel>(form, "toolStripStatusLabel1").Text);
       Assert.Equal("3 records count.", Status);
     }
@@ -128,13 +129,18 @@ namespace Tests
     {
       Seed();
       Connect();
-      DataGridView details = Crm.Field<DataGridView>(Page, "gridDetails");
+      Func<string> details = () => string.Join(" ", Crm.Field<DataGridView>(Page, "gridDetails").Rows.Cast<DataGridViewRow>().Select(row => row.Cells["ProductID"].Value));
       string[] lines = { "1 2", "1", "" };
       for (int i = 0; i < lines.Length; i++)
       {
         Page.dataLink.Position = i;
-        Assert.Equal(lines[i], string.Join(" ", details.Rows.Cast<DataGridViewRow>().Select(row => row.Cells["ProductID"].Value)));
+        Assert.Equal(lines[i], details());
       }
+
+      // A page built on rows already loaded shows the first order's lines at once.
+      Show("Company");
+      Show("Order");
+      Assert.Equal(lines[0], details());
     }
 
     [Fact]

@@ -92,7 +92,7 @@ namespace CrmDemo
 		{
 			tbDisconnect.Enabled = connection.State == ConnectionState.Open;
 			((BaseListControl)currentControl).ControlsEnabled(connection.State == ConnectionState.Open);
-			tbConnect.Enabled = !tbDisconnect.Enabled;
+			tbConnect.Enabled = connection.State != ConnectionState.Open;
 			toolStripStatusLabel1.Text = connection.State.ToString();
 
 			if (e.CurrentState == ConnectionState.Closed)

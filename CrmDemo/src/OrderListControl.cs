@@ -24,6 +24,7 @@ namespace CrmDemo
 		{
 			base.Bind(dataSet);
 			dataLink.CurrentChanged += delegate { ShowDetails(); };
+			ShowDetails();
 			BindFilter(cbCompany, dataSet.Company, "CompanyName");
 			BindFilter(cbContact, dataSet.Person_Contact, "LastName");
 		}
